@@ -13,7 +13,7 @@ namespace Sen1Launcher
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private string SettingsFilePath
+        internal string SettingsFilePath
         {
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TrailsOfColdSteel1"); }
         }
