@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
@@ -84,8 +85,9 @@ namespace Sen1Launcher.Tests
         }
 
         [Fact]
-        public void TheHighlightOutlinesTheFocusedListFromBehind()
+        public void TheHighlightOutlinesTheFocusedListFromBehindAndStopsWithTheWindow()
         {
+            Timer timer;
             using (var launcher = new Launcher())
             {
                 launcher.Show();
@@ -95,7 +97,11 @@ namespace Sen1Launcher.Tests
 
                 Assert.Equal(Rectangle.Inflate(list.Bounds, 4, 4), highlight.Bounds);
                 Assert.True(launcher.Controls.GetChildIndex(highlight) > launcher.Controls.GetChildIndex(list));
+                timer = (Timer)typeof(SelectionHighlight).GetField("timer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(highlight);
+                Assert.True(timer.Enabled);
             }
+            // A timer left running would go on repainting, and holding, the disposed highlight.
+            Assert.False(timer.Enabled);
         }
 
         [Fact]

@@ -110,7 +110,7 @@ namespace KeyMapping
 					{ Keys.OemSemicolon,	Phyre.InputChannel_Key_Semicolon,			";" },
 					{ Keys.Oemcomma,		Phyre.InputChannel_Key_Comma,				"," },
 					{ Keys.OemPeriod,		Phyre.InputChannel_Key_Period,			"." },
-					{ Keys.OemBackslash,	Phyre.InputChannel_Key_Backslash,			"\\" },
+					{ Keys.OemPipe,		Phyre.InputChannel_Key_Backslash,			"\\" },
 
 					// Assume left when the keyboard driver doesn't say what shift key the user was using.
 					{ Keys.Shift,			Phyre.InputChannel_Key_Left_Shift,		"Shift" },

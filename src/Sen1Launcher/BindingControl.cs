@@ -57,6 +57,7 @@ namespace Sen1Launcher
 
             // Set binding with form's result
             setBinding(bIndex, form.binding);
+            form.Dispose();
         }
 
         private void setBinding(int bIndex, Binding binding)
@@ -67,14 +68,18 @@ namespace Sen1Launcher
 
         private void buttonMapping_MouseEnter(object sender, EventArgs e)
         {
-            // bold
-            labelDesc.Font = new System.Drawing.Font(labelDesc.Font, System.Drawing.FontStyle.Bold);
+            // bold; the replaced font is released unless the label inherits it
+            System.Drawing.Font previous = labelDesc.Font;
+            labelDesc.Font = new System.Drawing.Font(previous, System.Drawing.FontStyle.Bold);
+            if (previous != Font) previous.Dispose();
         }
 
         private void buttonMapping_MouseLeave(object sender, EventArgs e)
         {
             // unbold
-            labelDesc.Font = new System.Drawing.Font(labelDesc.Font, System.Drawing.FontStyle.Regular);
+            System.Drawing.Font previous = labelDesc.Font;
+            labelDesc.Font = new System.Drawing.Font(previous, System.Drawing.FontStyle.Regular);
+            if (previous != Font) previous.Dispose();
         }
         /// <summary>
         /// Writes one action element with exactly three binding children, in slot order.

@@ -39,7 +39,8 @@ namespace Sen1Launcher
             stopWatch = new Stopwatch();
             stopWatch.Start();
 
-            timer = new Timer();
+            // Held in components, so Dispose stops and releases it with the control.
+            timer = new Timer(components);
             // 33 ms gives roughly 30 repaints a second.
             timer.Interval = 33;
             timer.Tick += new EventHandler(Timer_Tick);
@@ -70,6 +71,7 @@ namespace Sen1Launcher
             // A 4-px pen is centred on the path, so offsetting by 2 keeps the whole stroke flush
             // inside the control's edges.
             e.Graphics.DrawRectangle(wPen, 2, 2, Size.Width - 4, Size.Height - 4);
+            wPen.Dispose();
         }
 
         protected void InvalidateEx()
