@@ -8,8 +8,7 @@ namespace Sen1Launcher
     public partial class BindingControl : UserControl
     {
         /// <summary>
-        /// Also the length of bindings and buttons; WriteTo and ReadFrom each loop over 3 on their
-        /// own, so all must change together.
+        /// Also the length of bindings and buttons, and the count WriteTo and ReadFrom loop over.
         /// </summary>
         private const int NUM_MAPPINGS = 3; // Number of key combos allowed per action
         public Binding[] bindings = new Binding[NUM_MAPPINGS];
@@ -88,12 +87,11 @@ namespace Sen1Launcher
         {
             writer.WriteStartElement("action");
             writer.WriteAttributeString("id", ((int)action).ToString());
-            const int numMappings = 3;
-            for (int i = 0; i < numMappings; i++)
+            for (int i = 0; i < NUM_MAPPINGS; i++)
             {
                 // Every slot uses the same element name, so slots are told apart only by their
                 // order.
-                writer.WriteStartElement(String.Format("binding", i));
+                writer.WriteStartElement("binding");
                 writer.WriteAttributeString("type", ((int)bindings[i].type).ToString());
                 writer.WriteAttributeString("key", ((int)bindings[i].key.phyreCode).ToString());
                 writer.WriteAttributeString("mouse", ((int)bindings[i].mouseAction).ToString());
@@ -107,10 +105,9 @@ namespace Sen1Launcher
         /// </summary>
         internal void ReadFrom(XmlReader reader)
         {
-            const int numMappings = 3;
-            for (int i = 0; i < numMappings; i++)
+            for (int i = 0; i < NUM_MAPPINGS; i++)
             {
-                reader.ReadToFollowing(String.Format("binding", i)); // Goes to the next instance of an element with this tag name
+                reader.ReadToFollowing("binding"); // Goes to the next instance of an element with this tag name
                 Binding binding;
                 binding.type = (BindingType)int.Parse(reader.GetAttribute("type"));
                 binding.key = KeyMapping.Key.fromPhyreCode((KeyMapping.Phyre)int.Parse(reader.GetAttribute("key")));
