@@ -341,9 +341,9 @@ namespace Sen1Launcher
                     {
                         xml.ReadToFollowing("action");
                         int id = int.Parse(xml.GetAttribute("id"));
-                        if (id >= 100)
+                        if (id >= (int)ControlAction.CM_ZOOM_IN)
                         {
-                            id -= 100;
+                            id -= (int)ControlAction.CM_ZOOM_IN;
                             id += 14;
                         }
                         this.bindingControls[id].ReadFrom(xml);
