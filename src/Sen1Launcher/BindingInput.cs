@@ -51,9 +51,9 @@ namespace Sen1Launcher
             Cursor.Clip = Bounds;
         }
 
-        private MouseAction mouseBtnToAction(MouseButtons butt)
+        private MouseAction mouseBtnToAction(MouseButtons button)
         {
-            switch (butt)
+            switch (button)
             {
                 case MouseButtons.Left: return MouseAction.Left;
                 case MouseButtons.Right: return MouseAction.Right;
