@@ -67,17 +67,21 @@ namespace Sen1Launcher
 
         private void buttonMapping_MouseEnter(object sender, EventArgs e)
         {
-            // bold; the replaced font is released unless the label inherits it
-            System.Drawing.Font previous = labelDesc.Font;
-            labelDesc.Font = new System.Drawing.Font(previous, System.Drawing.FontStyle.Bold);
-            if (previous != Font) previous.Dispose();
+            // bold
+            setDescStyle(System.Drawing.FontStyle.Bold);
         }
 
         private void buttonMapping_MouseLeave(object sender, EventArgs e)
         {
             // unbold
+            setDescStyle(System.Drawing.FontStyle.Regular);
+        }
+
+        private void setDescStyle(System.Drawing.FontStyle style)
+        {
+            // The replaced font is released unless the label inherits it.
             System.Drawing.Font previous = labelDesc.Font;
-            labelDesc.Font = new System.Drawing.Font(previous, System.Drawing.FontStyle.Regular);
+            labelDesc.Font = new System.Drawing.Font(previous, style);
             if (previous != Font) previous.Dispose();
         }
         /// <summary>
